@@ -1,5 +1,4 @@
 // Plays Unity's part: builds the scenes and sends the scripts its messages.
-using System;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -12,10 +11,10 @@ var start = menu.AddComponent<StartGame>();
 start.nextScene = "Level";
 var exit = menu.AddComponent<ExitGame>();
 start.playGame();
-Console.WriteLine("scene " + SceneManager.loaded);
 var zone = new GameObject();
 zone.AddComponent<WinCheck>().sceneName = "Win";
 Time.deltaTime = 0.02f;
+Input.key = KeyCode.Q;
 for (int i = 0; i < 18; i++)
 {
     var book = new GameObject { tag = "Book" };
@@ -23,22 +22,21 @@ for (int i = 0; i < 18; i++)
     var collider = book.AddComponent<Collider2D>();
     book.AddComponent<MouseClick>();
     book.SendMessage("Start");
-    void Frame() { foreach (var o in new[] { book, menu, zone }) o.SendMessage("Update"); }
+    var t = book.transform;
+    void Frame(bool held)
+    {
+        Input.buttons[0] = held;
+        if (t.position.y > 7) zone.SendMessage("OnTriggerStay2D", collider);
+        foreach (var o in new[] { book, menu, zone }) o.SendMessage("Update");
+        Console.WriteLine($"book at {t.position} turned {t.eulerAngles.z}, {rb.velocity}, cursor {Cursor.current.name} in {SceneManager.loaded}");
+    }
     Input.mousePosition = new Vector3(0.5f, 0.5f, 0);
-    Input.buttons[0] = true;
-    Input.key = KeyCode.Q;
     book.SendMessage("OnMouseDown");
     Input.mousePosition = new Vector3(i + 0.5f, 8.5f, 0);
     book.SendMessage("OnMouseDrag");
-    Frame();
-    Input.key = null;
-    Input.buttons[0] = false;
+    Frame(true);
     book.SendMessage("OnMouseUp");
-    var p = book.transform.position;
-    Console.WriteLine($"book at {p} turned {book.transform.eulerAngles.z}, {rb.velocity}, cursor {Cursor.current.name}");
-    if (p.y > 7) zone.SendMessage("OnTriggerStay2D", collider); // in the shelf
-    Frame();
+    Frame(false);
 }
-Console.WriteLine("scene " + SceneManager.loaded);
 if (SceneManager.loaded == "Win") exit.QuitGame();
 Console.WriteLine("quit " + Application.quitAsked);

@@ -1,5 +1,4 @@
 // A plain stand-in for Unity, not the engine: what the scripts call and a host sets.
-using System.Collections.Generic;
 using System.Reflection;
 
 namespace UnityEngine;
@@ -30,7 +29,7 @@ public class GameObject
     public List<Component> components = new();
     public bool CompareTag(string t) => tag == t;
     public T AddComponent<T>() where T : Component, new() { var c = new T { gameObject = this }; components.Add(c); return c; }
-    // Calls it on each component, private or not, as Unity does.
+    // Calls private ones too, as Unity does.
     public void SendMessage(string name, object value = null)
     {
         foreach (var c in components)
@@ -70,4 +69,4 @@ public static class Cursor
 
 public static class Application { public static bool quitAsked; public static void Quit() => quitAsked = true; }
 public static class Time { public static float deltaTime; }
-public static class Debug { public static void Log(object message) => System.Console.WriteLine(message); }
+public static class Debug { public static void Log(object message) => Console.WriteLine(message); }
