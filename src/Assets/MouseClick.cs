@@ -24,7 +24,7 @@ public class MouseClick : MonoBehaviour
     {
         rb.velocity = new Vector2(0, 0);
         isClicked = true;
-        distance = Camera.main.ScreenToWorldPoint(Input.mousePosition) -
+        distance = (Vector2)Camera.main.ScreenToWorldPoint(Input.mousePosition) -
             (Vector2)transform.position;
     }
 
