@@ -9,7 +9,7 @@ public class MouseClick : MonoBehaviour
     private Rigidbody2D rb;
 
     private float rotationSpeed;
-    private Vector3 rotatoe;
+    private Vector3 rotation;
 
     // Start is called before the first frame update
     void Start()
@@ -18,7 +18,7 @@ public class MouseClick : MonoBehaviour
 
         isClicked = false;
         rotationSpeed = 15.0f;
-        rotatoe = new Vector3(0.0f, 0.0f, 0.0f);
+        rotation = new Vector3(0.0f, 0.0f, 0.0f);
     }
     private void OnMouseDown()
     {
@@ -43,16 +43,16 @@ public class MouseClick : MonoBehaviour
     {
         if (Input.GetKey(KeyCode.Q)&&isClicked)
         {
-            rotatoe = new Vector3(0.0f, 0.0f, 5.0f);
+            rotation = new Vector3(0.0f, 0.0f, 5.0f);
         }
         else if (Input.GetKey(KeyCode.E)&&isClicked)
         {
-            rotatoe = new Vector3(0.0f, 0.0f, -5.0f);
+            rotation = new Vector3(0.0f, 0.0f, -5.0f);
         }
         else
         {
-            rotatoe = new Vector3(0.0f, 0.0f, 0.0f);
+            rotation = new Vector3(0.0f, 0.0f, 0.0f);
         }
-        transform.Rotate(rotatoe * rotationSpeed * Time.deltaTime);
+        transform.Rotate(rotation * rotationSpeed * Time.deltaTime);
     }
 }
