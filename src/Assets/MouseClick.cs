@@ -1,6 +1,4 @@
 using UnityEngine;
-using UnityEngine.UIElements;
-using Unity;
 
 public class MouseClick : MonoBehaviour
 {
