@@ -20,7 +20,7 @@ public class MouseClick : MonoBehaviour
     }
     private void OnMouseDown()
     {
-        rb.velocity = new Vector2(0, 0);
+        rb.velocity = Vector2.zero;
         isClicked = true;
         distance = (Vector2)Camera.main.ScreenToWorldPoint(Input.mousePosition) -
             (Vector2)transform.position;
